@@ -129,7 +129,7 @@ namespace DradaTia.SelrorenCode
             SF = sf;
             variables = var;
             InitializeTerms(terms);
-            // Stores the caller's list, but SolveDontCares replaces it with an empty list.
+            // Stores the caller's list; the complement keeps the same don't cares.
             this.dontcares = dontcares;
         }
         /// <summary>
@@ -137,7 +137,10 @@ namespace DradaTia.SelrorenCode
         /// </summary>
         private void InitializeTerms(List<int> terms)
         {
+            // dontcares is reset here so a terms-only run never uses don't cares left over from an
+            // earlier run.
             termsList = new List<int>();
+            dontcares = new List<int>();
             termsList.AddRange(terms);
 
         }
@@ -156,9 +159,6 @@ namespace DradaTia.SelrorenCode
         public void SolveDontCares()
         {
             Interchange();
-            // The don't cares are cleared, so this runs SoP with no don't cares. Don't-care
-            // indexes are still counted as complement minterms by Interchange.
-            dontcares = new List<int>();
             sop.StartDontCares(SP, CF, SF, variables, PoSList, dontcares);
             sop.Solve();
         }
@@ -168,12 +168,13 @@ namespace DradaTia.SelrorenCode
         private void Interchange()
         {
             PoSList = new List<int>();
-            // Every index from 0 to 2^variables-1 that is missing from termsList becomes a minterm
-            // of the complement. For example, 2 variables with terms {0,3} gives {1,2}.
+            // Every index from 0 to 2^variables-1 that is missing from termsList and dontcares
+            // becomes a minterm of the complement. For example, 2 variables with terms {0,3} gives
+            // {1,2}.
             int number_of_minterms = (int)Math.Pow(2, variables);
             for (int i = 0; i <= number_of_minterms - 1; i++)
             {
-                if (!termsList.Contains(i))
+                if (!termsList.Contains(i) && !dontcares.Contains(i))
                 {
                     PoSList.Add(i);
                 }

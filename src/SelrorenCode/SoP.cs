@@ -539,9 +539,9 @@ namespace DradaTia.SelrorenCode
                             bool sameContent = HaveSameContent(mintermsGroups[i][j].Terms, mintermsGroups[i][k].Terms);
                             if (sameContent)
                             {
-                                // After RemoveAt(k), k is not stepped back, so the item that moves
-                                // into slot k is not checked against j in this loop.
+                                // k steps back so that the item moving into slot k is checked too.
                                 mintermsGroups[i].RemoveAt(k);
+                                k--;
                             }
                         }
                     }
@@ -753,8 +753,9 @@ namespace DradaTia.SelrorenCode
                     bool BHasA = AHasB(temp1.Terms, temp2.Terms);
                     if (BHasA)
                     {
-                        // Removing at j shifts the next row into slot j, and j++ then skips it.
+                        // j steps back so that the row moving into slot j is checked too.
                         orderedTempList.Remove(temp2);
+                        j--;
                     }
                 }
             }
@@ -857,8 +858,13 @@ namespace DradaTia.SelrorenCode
                     builder.Append(" + ");
                 }
             }
-            // No essential implicants means an empty string here, which is written as "1".
-            if (builder.ToString().Equals(""))
+            // No terms at all is written as "0". Otherwise an empty string here means every
+            // index is covered, written as "1".
+            if (termsList.Count == 0)
+            {
+                builder.Append("0");
+            }
+            else if (builder.ToString().Equals(""))
             {
                 builder.Append("1");
             }
@@ -892,14 +898,17 @@ namespace DradaTia.SelrorenCode
         /// <returns>product of sum form</returns>
         private string Complement(string sop)
         {
-            // Complement of the constant 1 is 0.
+            // The constants 1 and 0 are each other's complement.
             if (sop.Equals("1"))
             {
                 return "0";
             }
+            if (sop.Equals("0"))
+            {
+                return "1";
+            }
             StringBuilder builder = new StringBuilder();
-            // A single product with no '+' returns an empty string.
-            if (sop.Contains('+'))
+            // Each product becomes one sum in brackets, so a single product gives one bracket.
             {
                 builder.Append("(");
                 for (int i = 0; i < sop.Length; )
