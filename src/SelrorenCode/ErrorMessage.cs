@@ -473,7 +473,7 @@ namespace DradaTia.SelrorenCode
                         lblMessage.Text = "Problem with connecting internet or default browser!";       //the suggestive measure
                         //we need an icon to show that error
                         pictureBoxErrorImage.Image = DradaTia.Properties.Resources.UnknownError;
-                        Speak("Print Failed", true);
+                        Speak("Internet Connection Error", true);
                         
                         break;
                     }

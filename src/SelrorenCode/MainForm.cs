@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using DradaTia.Properties;
+using Microsoft.Win32;
 
 namespace DradaTia.SelrorenCode
 {
@@ -14,8 +15,18 @@ namespace DradaTia.SelrorenCode
     /// </summary>
     public class MainForm : Form
     {
+        private MenuStrip menuStrip;
+        private ToolStripMenuItem fileToolStripMenuItem;
+        private ToolStripMenuItem exitToolStripMenuItem;
+        private ToolStripMenuItem toolsToolStripMenuItem;
+        private ToolStripMenuItem optionsToolStripMenuItem;
+        private ToolStripMenuItem helpToolStripMenuItem;
+        private ToolStripMenuItem aboutToolStripMenuItem;
         private ToolStrip toolStrip;
         private ToolStripButton toolStripButtonErase;
+        private ToolStripButton toolStripButtonProcess;
+        private ToolStripButton toolStripButtonVoice;
+        private NotifyIcon notifyIcon;
         private Label labelVariables;
         private NumericUpDown numericUpDownVariables;
         private Label labelTerms;
@@ -34,6 +45,16 @@ namespace DradaTia.SelrorenCode
         private SoP sop = new SoP();
         private PoS pos = new PoS();
 
+        /// <summary>
+        /// One About for the window's life: its close picture only hides it.
+        /// </summary>
+        private About about = new About();
+
+        /// <summary>
+        /// The window's own voice, for the voice-over of menus, toolbar and input.
+        /// </summary>
+        SpeechLib.SpVoiceClass SVC = new SpeechLib.SpVoiceClass();
+
         public MainForm()
         {
             InitializeComponent();
@@ -41,6 +62,13 @@ namespace DradaTia.SelrorenCode
             pos.SendHeadingDescription += new EventHandler<SendResultsEventArgs>(solver_SendHeadingDescription);
             ApplySetting(Settings.Default.InputMode, true);
             ApplySetting("TruthTable", Settings.Default.TruthTableEnabled);
+            ApplySetting("NotifyIcon", Settings.Default.NotifyIcon);
+            ApplySetting("Voice", Settings.Default.VoiceEnabled);
+            ApplySetting("ShowProcess", Settings.Default.ShowProcess);
+            if (Settings.Default.StartMinimized)
+            {
+                WindowState = FormWindowState.Minimized;
+            }
         }
 
         #region
@@ -55,8 +83,19 @@ namespace DradaTia.SelrorenCode
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.menuStrip = new System.Windows.Forms.MenuStrip();
+            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip = new System.Windows.Forms.ToolStrip();
             this.toolStripButtonErase = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonProcess = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonVoice = new System.Windows.Forms.ToolStripButton();
+            this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.labelVariables = new System.Windows.Forms.Label();
             this.numericUpDownVariables = new System.Windows.Forms.NumericUpDown();
             this.labelTerms = new System.Windows.Forms.Label();
@@ -67,16 +106,72 @@ namespace DradaTia.SelrorenCode
             this.progressBar = new System.Windows.Forms.ProgressBar();
             this.textBoxResults = new System.Windows.Forms.TextBox();
             this.dataGridViewTruthTable = new System.Windows.Forms.DataGridView();
+            this.menuStrip.SuspendLayout();
             this.toolStrip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownVariables)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewTruthTable)).BeginInit();
             this.SuspendLayout();
             // 
+            // menuStrip
+            // 
+            this.menuStrip.BackColor = System.Drawing.Color.LightSteelBlue;
+            this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.fileToolStripMenuItem,
+            this.toolsToolStripMenuItem,
+            this.helpToolStripMenuItem});
+            this.menuStrip.Name = "menuStrip";
+            this.menuStrip.TabIndex = 0;
+            this.menuStrip.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.menuStrip_ItemClicked);
+            // 
+            // fileToolStripMenuItem
+            // 
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.exitToolStripMenuItem});
+            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+            this.fileToolStripMenuItem.Text = "File";
+            this.fileToolStripMenuItem.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.menuStrip_ItemClicked);
+            // 
+            // exitToolStripMenuItem
+            // 
+            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
+            this.exitToolStripMenuItem.Text = "Exit";
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
+            // 
+            // toolsToolStripMenuItem
+            // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.optionsToolStripMenuItem});
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Text = "Tools";
+            this.toolsToolStripMenuItem.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.menuStrip_ItemClicked);
+            // 
+            // optionsToolStripMenuItem
+            // 
+            this.optionsToolStripMenuItem.Name = "optionsToolStripMenuItem";
+            this.optionsToolStripMenuItem.Text = "Options";
+            this.optionsToolStripMenuItem.Click += new System.EventHandler(this.optionsToolStripMenuItem_Click);
+            // 
+            // helpToolStripMenuItem
+            // 
+            this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.aboutToolStripMenuItem});
+            this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
+            this.helpToolStripMenuItem.Text = "Help";
+            this.helpToolStripMenuItem.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.menuStrip_ItemClicked);
+            // 
+            // aboutToolStripMenuItem
+            // 
+            this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
+            this.aboutToolStripMenuItem.Text = "About";
+            this.aboutToolStripMenuItem.Click += new System.EventHandler(this.aboutToolStripMenuItem_Click);
+            // 
             // toolStrip
             // 
             this.toolStrip.BackColor = System.Drawing.Color.LightSteelBlue;
             this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripButtonErase});
+            this.toolStripButtonErase,
+            this.toolStripButtonProcess,
+            this.toolStripButtonVoice});
             this.toolStrip.Name = "toolStrip";
             this.toolStrip.TabIndex = 0;
             // 
@@ -86,7 +181,30 @@ namespace DradaTia.SelrorenCode
             this.toolStripButtonErase.Image = global::DradaTia.Properties.Resources.Erase;
             this.toolStripButtonErase.Name = "toolStripButtonErase";
             this.toolStripButtonErase.Text = "Erase";
+            this.toolStripButtonErase.Click += new System.EventHandler(this.toolStripButton_Click);
             this.toolStripButtonErase.Click += new System.EventHandler(this.toolStripButtonErase_Click);
+            // 
+            // toolStripButtonProcess
+            // 
+            this.toolStripButtonProcess.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
+            this.toolStripButtonProcess.Name = "toolStripButtonProcess";
+            this.toolStripButtonProcess.Text = "Show Process";
+            this.toolStripButtonProcess.Click += new System.EventHandler(this.toolStripButton_Click);
+            this.toolStripButtonProcess.Click += new System.EventHandler(this.toolStripButtonProcess_Click);
+            // 
+            // toolStripButtonVoice
+            // 
+            this.toolStripButtonVoice.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
+            this.toolStripButtonVoice.Name = "toolStripButtonVoice";
+            this.toolStripButtonVoice.Text = "Voice";
+            this.toolStripButtonVoice.Click += new System.EventHandler(this.toolStripButton_Click);
+            this.toolStripButtonVoice.Click += new System.EventHandler(this.toolStripButtonVoice_Click);
+            // 
+            // notifyIcon
+            // 
+            this.notifyIcon.Icon = global::DradaTia.Properties.Resources.Icon;
+            this.notifyIcon.Text = "DradaTia";
+            this.notifyIcon.DoubleClick += new System.EventHandler(this.notifyIcon_DoubleClick);
             // 
             // labelVariables
             // 
@@ -206,13 +324,18 @@ namespace DradaTia.SelrorenCode
             this.Controls.Add(this.numericUpDownVariables);
             this.Controls.Add(this.labelVariables);
             this.Controls.Add(this.toolStrip);
+            this.Controls.Add(this.menuStrip);
             this.DoubleBuffered = true;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = global::DradaTia.Properties.Resources.Icon;
+            this.MainMenuStrip = this.menuStrip;
             this.MaximizeBox = false;
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "DradaTia";
+            this.Resize += new System.EventHandler(this.MainForm_Resize);
+            this.menuStrip.ResumeLayout(false);
+            this.menuStrip.PerformLayout();
             this.toolStrip.ResumeLayout(false);
             this.toolStrip.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownVariables)).EndInit();
@@ -239,6 +362,46 @@ namespace DradaTia.SelrorenCode
                 case "TruthTable":
                     dataGridViewTruthTable.Visible = value;
                     break;
+                case "NotifyIcon":
+                    notifyIcon.Visible = value;
+                    break;
+                case "Voice":
+                    toolStripButtonVoice.Image = value ? Resources.Volume : Resources.Mute;
+                    break;
+                case "ShowProcess":
+                    toolStripButtonProcess.Image = value ? Resources.Process : Resources.HideProcess;
+                    break;
+                case "StartWithWindows":
+                    RegistryKey run = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
+                    if (value)
+                    {
+                        run.SetValue("DradaTia", Application.ExecutablePath);
+                    }
+                    else
+                    {
+                        run.DeleteValue("DradaTia", false);
+                    }
+                    run.Close();
+                    break;
+            }
+            // "Minimize" needs nothing here: MainForm_Resize reads MinimizeToNotificationArea.
+        }
+
+        private void options_ControlValueChanged(object sender, ControlValueEvent e)
+        {
+            ApplySetting(e.ControlName, e.Value);
+        }
+
+        /// <summary>
+        /// Speaks a phrase when Voice Enabled and the given voice-over setting are both on.
+        /// </summary>
+        private void Speak(string toSay, bool voiceOver)
+        {
+            if (Settings.Default.VoiceEnabled && voiceOver)
+            {
+                SVC.Speak(toSay, SpeechLib.SpeechVoiceSpeakFlags.SVSFDefault |
+                                 SpeechLib.SpeechVoiceSpeakFlags.SVSFlagsAsync |
+                                 SpeechLib.SpeechVoiceSpeakFlags.SVSFPurgeBeforeSpeak);
             }
         }
 
@@ -291,6 +454,7 @@ namespace DradaTia.SelrorenCode
 
         private void buttonSolve_Click(object sender, EventArgs e)
         {
+            Speak(textBoxTerms.Text, Settings.Default.VoiceOverInput);
             bool sumOfProducts = Settings.Default.InputMode.Equals("Sum-of-Products");
             int variables = (int)numericUpDownVariables.Value;
             List<int> terms;
@@ -401,6 +565,73 @@ namespace DradaTia.SelrorenCode
             progressBar.Value = 0;
             dataGridViewTruthTable.Rows.Clear();
             dataGridViewTruthTable.Columns.Clear();
+        }
+
+        private void toolStripButtonProcess_Click(object sender, EventArgs e)
+        {
+            Settings.Default.ShowProcess = !Settings.Default.ShowProcess;
+            Settings.Default.Save();
+            ApplySetting("ShowProcess", Settings.Default.ShowProcess);
+        }
+
+        private void toolStripButtonVoice_Click(object sender, EventArgs e)
+        {
+            Settings.Default.VoiceEnabled = !Settings.Default.VoiceEnabled;
+            Settings.Default.Save();
+            ApplySetting("Voice", Settings.Default.VoiceEnabled);
+        }
+
+        /// <summary>
+        /// Every toolbar button's first Click handler: Mono raises the toolbar's ItemClicked for a
+        /// mouse click only, not for PerformClick.
+        /// </summary>
+        private void toolStripButton_Click(object sender, EventArgs e)
+        {
+            Speak(((ToolStripItem)sender).Text, Settings.Default.VoiceOverToolbar);
+        }
+
+        private void menuStrip_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            Speak(e.ClickedItem.Text, Settings.Default.VoiceOverMenu);
+        }
+
+        private void optionsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Options options = new Options();
+            options.ControlValueChanged += new EventHandler<ControlValueEvent>(options_ControlValueChanged);
+            PlaceOnThis(options);
+            options.Show();
+        }
+
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            PlaceOnThis(about);
+            about.Show();
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        /// <summary>
+        /// With Minimize To Notification Area on, minimizing hides the window behind the
+        /// notification icon, which shows while the window is hidden.
+        /// </summary>
+        private void MainForm_Resize(object sender, EventArgs e)
+        {
+            if (WindowState == FormWindowState.Minimized && Settings.Default.MinimizeToNotificationArea)
+            {
+                notifyIcon.Visible = true;
+                Hide();
+            }
+        }
+
+        private void notifyIcon_DoubleClick(object sender, EventArgs e)
+        {
+            Show();
+            WindowState = FormWindowState.Normal;
+            notifyIcon.Visible = Settings.Default.NotifyIcon;
         }
     }
 }

@@ -19,14 +19,15 @@ namespace DradaTia.SelrorenCode
         }
 
         /// <summary>
-        /// Resets every setting in memory and reports the subset that SaveProperties also reports,
-        /// except StartWithWindows. The controls are not refreshed, because the only caller saves
+        /// Resets every setting in memory and reports the subset that SaveProperties also reports.
+        /// The controls are not refreshed, because the only caller saves
         /// and closes straight after.
         /// </summary>
         private void DefaultPropertiers()
         {
             Properties.Settings.Default.StartMinimized = false;
             Properties.Settings.Default.StartWithWindows = false;
+            SendModification("StartWithWindows", Properties.Settings.Default.StartWithWindows);
             Properties.Settings.Default.NotifyIcon = true;
             SendModification("NotifyIcon", Properties.Settings.Default.NotifyIcon);
             Properties.Settings.Default.InputMode = "Sum-of-Products";

@@ -1,8 +1,12 @@
 using System;
+using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DradaTia.Properties;
 using DradaTia.SelrorenCode;
+using Microsoft.Win32;
 using Xunit;
 
 namespace DradaTia.Tests
@@ -21,6 +25,8 @@ namespace DradaTia.Tests
             Settings.Default.ShowCanonicalForm = true;
             Settings.Default.ShowSoPSimplification = true;
             Settings.Default.ShowPoSSimplification = true;
+            Settings.Default.StartMinimized = false;
+            Settings.Default.MinimizeToNotificationArea = false;
             form = new MainForm();
             form.Show();
             return form;
@@ -32,6 +38,33 @@ namespace DradaTia.Tests
             {
                 open.Close();
             }
+            form.Dispose();
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static Color Pixel(Image image)
+        {
+            return ((Bitmap)image).GetPixel(0, 0);
+        }
+
+        private void ClickMenu(string menu, string item)
+        {
+            ((ToolStripMenuItem)((MenuStrip)Find<Control>(form, "menuStrip")).Items[menu]).DropDownItems[item].PerformClick();
+        }
+
+        private ToolStripItem ToolbarItem(string name)
+        {
+            return ((ToolStrip)Find<Control>(form, "toolStrip")).Items[name];
+        }
+
+        private Options OpenOptions()
+        {
+            ClickMenu("toolsToolStripMenuItem", "optionsToolStripMenuItem");
+            return Application.OpenForms.OfType<Options>().Single();
         }
 
         internal static T Find<T>(Control parent, string name) where T : Control
@@ -134,6 +167,190 @@ namespace DradaTia.Tests
             Assert.Equal("", Find<TextBox>(form, "textBoxTerms").Text + Find<TextBox>(form, "textBoxDontCares").Text + Find<TextBox>(form, "textBoxResults").Text);
             Assert.Equal(0, Find<ProgressBar>(form, "progressBar").Value);
             Assert.Equal(0, Find<DataGridView>(form, "dataGridViewTruthTable").Rows.Count);
+        }
+
+        [Fact]
+        public void StartAppliesTheSettings()
+        {
+            Settings.Default.StartMinimized = true;
+            Settings.Default.MinimizeToNotificationArea = false;
+            Settings.Default.NotifyIcon = true;
+            Settings.Default.ShowProcess = true;
+            Settings.Default.VoiceEnabled = false;
+            form = new MainForm();
+            Assert.Equal(FormWindowState.Minimized, form.WindowState);
+            Assert.True(((NotifyIcon)Field(form, "notifyIcon")).Visible);
+            Assert.Equal(Pixel(Resources.Process), Pixel(ToolbarItem("toolStripButtonProcess").Image));
+            Assert.Equal(Pixel(Resources.Mute), Pixel(ToolbarItem("toolStripButtonVoice").Image));
+        }
+
+        [Fact]
+        public void OptionsOkSavesAndTheWindowFollows()
+        {
+            Settings.Default.NotifyIcon = true;
+            Open("Sum-of-Products", false);
+            Options options = OpenOptions();
+            Assert.True(Find<RadioButton>(options, "radioButtonSoP").Checked);
+            Find<RadioButton>(options, "radioButtonPoS").Checked = true;
+            Find<CheckBox>(options, "checkBoxTruthTableCalculate").Checked = true;
+            Find<CheckBox>(options, "checkBoxTaskbarIcon").Checked = false;
+            Find<Button>(options, "buttonOK").PerformClick();
+            Assert.True(options.IsDisposed);
+            Assert.Equal("Maxterms", Find<Label>(form, "labelTerms").Text);
+            Assert.True(Find<DataGridView>(form, "dataGridViewTruthTable").Visible);
+            Assert.False(((NotifyIcon)Field(form, "notifyIcon")).Visible);
+            Settings.Default.Reload();
+            Assert.Equal("Product-of-Sums", Settings.Default.InputMode);
+            Assert.True(Settings.Default.TruthTableEnabled);
+        }
+
+        [Fact]
+        public void OptionsPagesAndLinkedBoxes()
+        {
+            Settings.Default.VoiceEnabled = true;
+            Open("Sum-of-Products", false);
+            Options options = OpenOptions();
+            TreeView tree = Find<TreeView>(options, "treeViewList");
+            tree.SelectedNode = tree.Nodes["Voice"];
+            Assert.True(Find<Panel>(options, "panelVoice").Visible);
+            Assert.False(Find<Panel>(options, "panelGeneral").Visible);
+            Find<CheckBox>(options, "checkBoxVoice").Checked = false;
+            foreach (string name in new[] { "checkBoxVoiceMenu", "checkBoxVoiceTools", "checkBoxVoiceInput", "checkBoxVoiceError" })
+            {
+                Assert.False(Find<CheckBox>(options, name).Checked || Find<CheckBox>(options, name).Enabled);
+            }
+            CheckBox printTruthTable = Find<CheckBox>(options, "checkBoxPrintTruthTable");
+            CheckBox printTT = Find<CheckBox>(options, "checkBoxPrintTT");
+            printTT.Checked = !printTruthTable.Checked;
+            Assert.Equal(printTT.Checked, printTruthTable.Checked);
+            printTruthTable.Checked = !printTT.Checked;
+            Assert.Equal(printTruthTable.Checked, printTT.Checked);
+        }
+
+        [Fact]
+        public void OptionsCancelDiscards()
+        {
+            Open("Sum-of-Products", false);
+            Options options = OpenOptions();
+            Find<RadioButton>(options, "radioButtonPoS").Checked = true;
+            Find<Button>(options, "buttonCancel").PerformClick();
+            Assert.Equal("Sum-of-Products", Settings.Default.InputMode);
+            Assert.Equal("Minterms", Find<Label>(form, "labelTerms").Text);
+        }
+
+        [Fact]
+        public void OptionsDefaultResetsAndSaves()
+        {
+            Settings.Default.ShowProcess = true;
+            Open("Product-of-Sums", true);
+            Find<Button>(OpenOptions(), "buttonDefault").PerformClick();
+            Assert.Equal("Minterms", Find<Label>(form, "labelTerms").Text);
+            Assert.False(Find<DataGridView>(form, "dataGridViewTruthTable").Visible);
+            Assert.Equal(Pixel(Resources.HideProcess), Pixel(ToolbarItem("toolStripButtonProcess").Image));
+            Settings.Default.Reload();
+            Assert.Equal("Sum-of-Products", Settings.Default.InputMode);
+            Assert.False(Settings.Default.TruthTableEnabled);
+        }
+
+        [Fact]
+        public void StartWithWindowsWritesAndRemovesTheRunValue()
+        {
+            Open("Sum-of-Products", false);
+            Func<object> run = () => Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").GetValue("DradaTia");
+            foreach (bool start in new[] { true, false, true })
+            {
+                Options options = OpenOptions();
+                Find<CheckBox>(options, "checkBoxStartWindows").Checked = start;
+                Find<Button>(options, "buttonOK").PerformClick();
+                Assert.Equal(start ? Application.ExecutablePath : null, run());
+            }
+            Find<Button>(OpenOptions(), "buttonDefault").PerformClick();
+            Assert.Null(run());
+        }
+
+        [Fact]
+        public void AboutOpensHidesAndReopens()
+        {
+            Open("Sum-of-Products", false);
+            ClickMenu("helpToolStripMenuItem", "aboutToolStripMenuItem");
+            About about = Application.OpenForms.OfType<About>().Single();
+            Assert.True(about.Visible);
+            Assert.Equal("Trial Version", Find<Label>(about, "LabelRegistered").Text);
+            PictureBox close = Find<PictureBox>(about, "pictureBoxClose");
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(close, new object[] { EventArgs.Empty });
+            Assert.False(about.Visible);
+            ClickMenu("helpToolStripMenuItem", "aboutToolStripMenuItem");
+            Assert.True(about.Visible);
+        }
+
+        [Fact]
+        public void ToolbarTogglesFlipAndSave()
+        {
+            Settings.Default.ShowProcess = false;
+            Settings.Default.VoiceEnabled = true;
+            Open("Sum-of-Products", false);
+            ToolbarItem("toolStripButtonProcess").PerformClick();
+            ToolbarItem("toolStripButtonVoice").PerformClick();
+            Assert.Equal(Pixel(Resources.Process), Pixel(ToolbarItem("toolStripButtonProcess").Image));
+            Assert.Equal(Pixel(Resources.Mute), Pixel(ToolbarItem("toolStripButtonVoice").Image));
+            Settings.Default.Reload();
+            Assert.True(Settings.Default.ShowProcess);
+            Assert.False(Settings.Default.VoiceEnabled);
+        }
+
+        [Fact]
+        public void VoiceOverSpeaksOnlyUnderItsSettings()
+        {
+            TextWriter output = Console.Out;
+            StringWriter spoken = new StringWriter();
+            Console.SetOut(spoken);
+            try
+            {
+                Open("Sum-of-Products", false);
+                foreach (bool[] voice in new[] { new[] { true, true }, new[] { true, false }, new[] { false, true } })
+                {
+                    Settings.Default.VoiceEnabled = voice[0];
+                    Settings.Default.VoiceOverMenu = Settings.Default.VoiceOverToolbar = voice[1];
+                    Settings.Default.VoiceOverInput = Settings.Default.VoiceOverError = voice[1];
+                    ClickMenu("helpToolStripMenuItem", "aboutToolStripMenuItem");
+                    ToolbarItem("toolStripButtonErase").PerformClick();
+                    Solve(3, "1,3");
+                    Solve(3, "");
+                    Assert.Equal(voice[0] && voice[1] ? "About,Erase,1,3,,No Miin Terms," : "", spoken.ToString().Replace(Environment.NewLine, ","));
+                    spoken.GetStringBuilder().Clear();
+                }
+            }
+            finally
+            {
+                Console.SetOut(output);
+            }
+        }
+
+        [Fact]
+        public void MinimizeHidesToTheNotificationIcon()
+        {
+            // Under Xvfb no window manager minimizes a shown window, so this starts minimized.
+            Settings.Default.NotifyIcon = false;
+            Settings.Default.StartMinimized = true;
+            Settings.Default.MinimizeToNotificationArea = true;
+            form = new MainForm();
+            NotifyIcon icon = (NotifyIcon)Field(form, "notifyIcon");
+            Assert.False(icon.Visible);
+            form.Show();
+            Assert.False(form.Visible);
+            Assert.True(icon.Visible);
+            typeof(NotifyIcon).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(icon, new object[] { EventArgs.Empty });
+            Assert.True(form.Visible);
+            Assert.Equal(FormWindowState.Normal, form.WindowState);
+            Assert.False(icon.Visible);
+        }
+
+        [Fact]
+        public void ExitEndsTheProgram()
+        {
+            Open("Sum-of-Products", false);
+            ClickMenu("fileToolStripMenuItem", "exitToolStripMenuItem");
+            Assert.True(form.IsDisposed);
         }
     }
 }
