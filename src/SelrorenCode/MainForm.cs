@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Globalization;
 using System.Windows.Forms;
 using DradaTia.Properties;
@@ -17,6 +18,7 @@ namespace DradaTia.SelrorenCode
     {
         private MenuStrip menuStrip;
         private ToolStripMenuItem fileToolStripMenuItem;
+        private ToolStripMenuItem printToolStripMenuItem;
         private ToolStripMenuItem exitToolStripMenuItem;
         private ToolStripMenuItem toolsToolStripMenuItem;
         private ToolStripMenuItem optionsToolStripMenuItem;
@@ -26,7 +28,9 @@ namespace DradaTia.SelrorenCode
         private ToolStripButton toolStripButtonErase;
         private ToolStripButton toolStripButtonProcess;
         private ToolStripButton toolStripButtonVoice;
+        private ToolStripButton toolStripButtonPrint;
         private NotifyIcon notifyIcon;
+        private PrintDocument printDocument;
         private Label labelVariables;
         private NumericUpDown numericUpDownVariables;
         private Label labelTerms;
@@ -54,6 +58,12 @@ namespace DradaTia.SelrorenCode
         /// The window's own voice, for the voice-over of menus, toolbar and input.
         /// </summary>
         SpeechLib.SpVoiceClass SVC = new SpeechLib.SpVoiceClass();
+
+        /// <summary>
+        /// The lines that printDocument prints, and the next one to print.
+        /// </summary>
+        private List<string> printLines;
+        private int printLine;
 
         public MainForm()
         {
@@ -86,6 +96,7 @@ namespace DradaTia.SelrorenCode
             this.components = new System.ComponentModel.Container();
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.printToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -95,7 +106,9 @@ namespace DradaTia.SelrorenCode
             this.toolStripButtonErase = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonProcess = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonVoice = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonPrint = new System.Windows.Forms.ToolStripButton();
             this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
+            this.printDocument = new System.Drawing.Printing.PrintDocument();
             this.labelVariables = new System.Windows.Forms.Label();
             this.numericUpDownVariables = new System.Windows.Forms.NumericUpDown();
             this.labelTerms = new System.Windows.Forms.Label();
@@ -126,10 +139,17 @@ namespace DradaTia.SelrorenCode
             // fileToolStripMenuItem
             // 
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.printToolStripMenuItem,
             this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Text = "File";
             this.fileToolStripMenuItem.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.menuStrip_ItemClicked);
+            // 
+            // printToolStripMenuItem
+            // 
+            this.printToolStripMenuItem.Name = "printToolStripMenuItem";
+            this.printToolStripMenuItem.Text = "Print";
+            this.printToolStripMenuItem.Click += new System.EventHandler(this.printToolStripMenuItem_Click);
             // 
             // exitToolStripMenuItem
             // 
@@ -171,7 +191,8 @@ namespace DradaTia.SelrorenCode
             this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripButtonErase,
             this.toolStripButtonProcess,
-            this.toolStripButtonVoice});
+            this.toolStripButtonVoice,
+            this.toolStripButtonPrint});
             this.toolStrip.Name = "toolStrip";
             this.toolStrip.TabIndex = 0;
             // 
@@ -199,6 +220,19 @@ namespace DradaTia.SelrorenCode
             this.toolStripButtonVoice.Text = "Voice";
             this.toolStripButtonVoice.Click += new System.EventHandler(this.toolStripButton_Click);
             this.toolStripButtonVoice.Click += new System.EventHandler(this.toolStripButtonVoice_Click);
+            // 
+            // toolStripButtonPrint
+            // 
+            this.toolStripButtonPrint.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButtonPrint.Name = "toolStripButtonPrint";
+            this.toolStripButtonPrint.Text = "Print";
+            this.toolStripButtonPrint.Click += new System.EventHandler(this.toolStripButton_Click);
+            this.toolStripButtonPrint.Click += new System.EventHandler(this.printToolStripMenuItem_Click);
+            // 
+            // printDocument
+            // 
+            this.printDocument.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.printDocument_BeginPrint);
+            this.printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument_PrintPage);
             // 
             // notifyIcon
             // 
@@ -607,6 +641,71 @@ namespace DradaTia.SelrorenCode
         {
             PlaceOnThis(about);
             about.Show();
+        }
+
+        /// <summary>
+        /// Prints the input and the solution (per Print Input and Print Solution), then the truth
+        /// table through TruthTablePrinter, each previewed first per Print Preview.
+        /// </summary>
+        private void printToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Settings.Default.PrintInput || Settings.Default.PrintSolution)
+            {
+                try
+                {
+                    printLines = new List<string>();
+                    if (Settings.Default.PrintInput)
+                    {
+                        printLines.Add(labelVariables.Text + ": " + numericUpDownVariables.Value);
+                        printLines.Add(labelTerms.Text + ": " + textBoxTerms.Text);
+                        if (checkBoxDontCares.Checked)
+                        {
+                            printLines.Add(checkBoxDontCares.Text + ": " + textBoxDontCares.Text);
+                        }
+                        printLines.Add("");
+                    }
+                    if (Settings.Default.PrintSolution)
+                    {
+                        printLines.AddRange(textBoxResults.Lines);
+                    }
+                    PrintPreviewDialog printDialog = new PrintPreviewDialog();
+                    printDialog.Document = printDocument;
+                    if (!Settings.Default.PrintPreview || printDialog.ShowDialog() == DialogResult.OK)
+                    {
+                        printDocument.Print();
+                    }
+                }
+                catch
+                {
+                    ShowError("UKM16");
+                }
+            }
+            if (dataGridViewTruthTable.Rows.Count > 0)
+            {
+                TruthTablePrinter.PrintTruthTable(dataGridViewTruthTable);
+            }
+        }
+
+        private void printDocument_BeginPrint(object sender, PrintEventArgs e)
+        {
+            printLine = 0;
+        }
+
+        /// <summary>
+        /// Draws the lines at points, one under the other, and goes on to the next page when the
+        /// margin is reached.
+        /// </summary>
+        private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            float lineHeight = textBoxResults.Font.GetHeight(e.Graphics);
+            float top = e.MarginBounds.Top;
+            while (printLine < printLines.Count && top + lineHeight <= e.MarginBounds.Bottom)
+            {
+                e.Graphics.DrawString(printLines[printLine], textBoxResults.Font, Brushes.Black, e.MarginBounds.Left, top);
+                top += lineHeight;
+                printLine++;
+            }
+            e.HasMorePages = printLine < printLines.Count;
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
