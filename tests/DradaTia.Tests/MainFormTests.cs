@@ -1,8 +1,10 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DradaTia.Properties;
 using DradaTia.SelrorenCode;
@@ -67,7 +69,7 @@ namespace DradaTia.Tests
             return Application.OpenForms.OfType<Options>().Single();
         }
 
-        internal static T Find<T>(Control parent, string name) where T : Control
+        private static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
         }
@@ -84,7 +86,7 @@ namespace DradaTia.Tests
         /// <summary>
         /// The line under a heading in the results box.
         /// </summary>
-        internal static string Result(MainForm form, string heading)
+        private static string Result(MainForm form, string heading)
         {
             string[] lines = Find<TextBox>(form, "textBoxResults").Lines;
             return lines[Array.IndexOf(lines, heading) + 1];
@@ -351,6 +353,45 @@ namespace DradaTia.Tests
             Open("Sum-of-Products", false);
             ClickMenu("fileToolStripMenuItem", "exitToolStripMenuItem");
             Assert.True(form.IsDisposed);
+        }
+
+        private static string PdfText(string pdf)
+        {
+            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
+            return text;
+        }
+
+        /// <summary>
+        /// Prints to the cups-pdf printer that .ci/run sets up as the default: its pages land as
+        /// PDF files in $HOME/PDF.
+        /// </summary>
+        [Fact]
+        public void PrintSendsInputSolutionAndTruthTable()
+        {
+            Settings.Default.PrintInput = true;
+            Settings.Default.PrintSolution = true;
+            Settings.Default.PrintTruthTable = true;
+            Settings.Default.PrintPreview = false;
+            string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            Directory.CreateDirectory(folder);
+            string[] before = Directory.GetFiles(folder, "*.pdf");
+            Open("Sum-of-Products", true);
+            Solve(3, "1,3,5,7");
+            ToolbarItem("toolStripButtonPrint").PerformClick();
+            Assert.Empty(Application.OpenForms.OfType<ErrorMessage>());
+            string[] printed = new string[0];
+            for (int wait = 0; wait < 60 && printed.Length < 2; wait++)
+            {
+                Thread.Sleep(500);
+                printed = Directory.GetFiles(folder, "*.pdf").Except(before).ToArray();
+            }
+            Thread.Sleep(1000);
+            string[] texts = printed.Select(PdfText).ToArray();
+            Assert.Equal(2, texts.Length);
+            Assert.Single(texts, text => text.Contains("Minterms: 1,3,5,7") && text.Contains("Form\nC\n") && text.Contains("(C)"));
+            Assert.Single(texts, text => text.Contains("Truth Table"));
         }
     }
 }
