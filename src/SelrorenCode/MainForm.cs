@@ -333,6 +333,7 @@ namespace DradaTia.SelrorenCode
             // 
             this.dataGridViewTruthTable.AllowUserToAddRows = false;
             this.dataGridViewTruthTable.AllowUserToDeleteRows = false;
+            this.dataGridViewTruthTable.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridViewTruthTable.BackgroundColor = System.Drawing.Color.LightSlateGray;
             this.dataGridViewTruthTable.Location = new System.Drawing.Point(452, 208);
             this.dataGridViewTruthTable.Name = "dataGridViewTruthTable";
