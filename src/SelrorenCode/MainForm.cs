@@ -673,6 +673,7 @@ namespace DradaTia.SelrorenCode
                     printDialog.Document = printDocument;
                     if (!Settings.Default.PrintPreview || printDialog.ShowDialog() == DialogResult.OK)
                     {
+                        printDocument.PrintController = new StandardPrintController(); // Mono's preview leaves its own controller set
                         printDocument.Print();
                     }
                 }

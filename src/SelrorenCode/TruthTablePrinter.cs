@@ -75,6 +75,7 @@ namespace DradaTia.SelrorenCode
 
                 // The preview and this Print each run the whole document, and BeginPrint resets
                 // all counters each time, so the real print starts again at row 0, page 1.
+                printDocument.PrintController = new StandardPrintController(); // Mono's preview leaves its own controller set
                 printDocument.Print();
 
                 printDocument.BeginPrint -= new PrintEventHandler(printDocument_BeginPrint);

@@ -373,12 +373,27 @@ namespace DradaTia.Tests
             Settings.Default.PrintInput = true;
             Settings.Default.PrintSolution = true;
             Settings.Default.PrintTruthTable = true;
-            Settings.Default.PrintPreview = false;
+            Settings.Default.PrintPreview = true;
             string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
             Directory.CreateDirectory(folder);
             string[] before = Directory.GetFiles(folder, "*.pdf");
             Open("Sum-of-Products", true);
             Solve(3, "1,3,5,7");
+            int previews = 0;
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 500 };
+            closer.Tick += (sender, e) =>
+            {
+                foreach (PrintPreviewDialog preview in Application.OpenForms.OfType<PrintPreviewDialog>().ToList())
+                {
+                    previews++;
+                    preview.Close();
+                }
+            };
+            closer.Start();
+            ClickMenu("fileToolStripMenuItem", "printToolStripMenuItem");
+            closer.Stop();
+            Assert.Equal(2, previews);
+            Settings.Default.PrintPreview = false;
             ToolbarItem("toolStripButtonPrint").PerformClick();
             Assert.Empty(Application.OpenForms.OfType<ErrorMessage>());
             string[] printed = new string[0];
