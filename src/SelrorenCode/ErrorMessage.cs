@@ -470,7 +470,7 @@ namespace DradaTia.SelrorenCode
                     {
                         this.Text = "Error Message [ErrorCode: UKM17]";       //name of the form    
                         lblHeader.Text = "Internet Connection Error";                            //what is the error in heading
-                        lblMessage.Text = "Problem with connecting internet or default browser!";       //the suggestive measure
+                        lblMessage.Text = "Problem with connecting internet\nor default browser!";       //the suggestive measure
                         //we need an icon to show that error
                         pictureBoxErrorImage.Image = DradaTia.Properties.Resources.UnknownError;
                         Speak("Internet Connection Error", true);

@@ -881,7 +881,7 @@ namespace DradaTia.SelrorenCode
             // Options
             // 
             this.AccessibleRole = System.Windows.Forms.AccessibleRole.Window;
-            this.AcceptButton = this.buttonCancel;
+            this.AcceptButton = this.buttonOK;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.LightSlateGray;
             this.ClientSize = new System.Drawing.Size(546, 293);

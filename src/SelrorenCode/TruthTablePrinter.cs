@@ -58,8 +58,8 @@ namespace DradaTia.SelrorenCode
                 printDialog.Document = printDocument; //add the document to the dialog box...        
 
                 // printDocument is static and reused on every call, so the handlers are added here
-                // and removed on every exit path that completes. Otherwise later calls would raise
-                // each event more than once.
+                // and removed on every exit path, a failed print too. Otherwise later calls would
+                // raise each event more than once.
                 printDocument.BeginPrint += new PrintEventHandler(printDocument_BeginPrint);
                 printDocument.PrintPage += new PrintPageEventHandler(printDocument_PrintPage);
 
@@ -83,6 +83,8 @@ namespace DradaTia.SelrorenCode
             }
             catch
             {
+                printDocument.BeginPrint -= new PrintEventHandler(printDocument_BeginPrint);
+                printDocument.PrintPage -= new PrintPageEventHandler(printDocument_PrintPage);
                 //reporting this error
                 ErrorMessage report = new ErrorMessage();
                 report.BuildError("UKM16");
@@ -154,10 +156,9 @@ namespace DradaTia.SelrorenCode
                         if (NewPage)
                         {
                             //doc title
-                            e.Graphics.DrawString("Truth Table", new Font(FontFamily.GenericSerif, 14, 
-                                FontStyle.Bold, GraphicsUnit.Point), Brushes.Black, (float)e.MarginBounds.Left,
-                                (float)(e.MarginBounds.Top - e.Graphics.MeasureString("Truth Table", new 
-                                Font(FontFamily.GenericSerif, 14, FontStyle.Bold, GraphicsUnit.Point), 
+                            using (Font titleFont = new Font(FontFamily.GenericSerif, 14, FontStyle.Bold, GraphicsUnit.Point))
+                                e.Graphics.DrawString("Truth Table", titleFont, Brushes.Black, (float)e.MarginBounds.Left,
+                                (float)(e.MarginBounds.Top - e.Graphics.MeasureString("Truth Table", titleFont, 
                                 e.MarginBounds.Width).Height - 13));
 
                             // Each new page restarts at the top margin and draws the shaded,
@@ -167,7 +168,7 @@ namespace DradaTia.SelrorenCode
                             foreach (DataGridViewColumn dgvGridCol in dataGridView.Columns)
                             {
                                 
-                                e.Graphics.FillRectangle(new SolidBrush(Color.LightGray), new 
+                                e.Graphics.FillRectangle(Brushes.LightGray, new 
                                                         Rectangle((int)ColumnLefts[i], topMargin, 
                                                         (int)ColumnWidths[i], HeaderHeight));
 
@@ -175,7 +176,7 @@ namespace DradaTia.SelrorenCode
                                                         topMargin, (int)ColumnWidths[i], HeaderHeight));
 
                                 e.Graphics.DrawString(dgvGridCol.HeaderText, dgvGridCol.InheritedStyle.Font, 
-                                                    new SolidBrush(Color.Black), new RectangleF((int)ColumnLefts[i],
+                                                    Brushes.Black, new RectangleF((int)ColumnLefts[i],
                                                     topMargin, (int)ColumnWidths[i], HeaderHeight), stringFormat);
                                 i++;
                             }
@@ -190,7 +191,7 @@ namespace DradaTia.SelrorenCode
                         foreach (DataGridViewCell cell in row.Cells)
                         {
                             e.Graphics.DrawString(cell.Value.ToString(), cell.InheritedStyle.Font,
-                                                       new SolidBrush(Color.Black), new RectangleF((int)ColumnLefts[j],
+                                                       Brushes.Black, new RectangleF((int)ColumnLefts[j],
                                                        (float)topMargin, (int)ColumnWidths[j], (float)CellHeight), stringFormat);
                             e.Graphics.DrawRectangle(Pens.Black, new Rectangle((int)ColumnLefts[j],
                                                     topMargin, (int)ColumnWidths[j], (int)CellHeight));

@@ -204,6 +204,10 @@ namespace DradaTia.Tests
             Settings.Default.Reload();
             Assert.Equal("Product-of-Sums", Settings.Default.InputMode);
             Assert.True(Settings.Default.TruthTableEnabled);
+            options = OpenOptions();
+            Find<RadioButton>(options, "radioButtonSoP").Checked = true;
+            typeof(Form).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(options, new object[] { Keys.Enter });
+            Assert.Equal("Minterms", Find<Label>(form, "labelTerms").Text);
         }
 
         [Fact]
