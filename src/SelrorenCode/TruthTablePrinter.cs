@@ -114,8 +114,8 @@ namespace DradaTia.SelrorenCode
                     foreach (DataGridViewColumn dgvColumn in dataGridView.Columns)
                     {
                         //calculates the width of every single cell depending on the total width and the page width
-                        int width = (int)Math.Floor((double)dgvColumn.Width / (double)TotalWidth * TotalWidth *
-                                (((double)e.MarginBounds.Width / (double)TotalWidth)));
+                        int width = (int)Math.Floor((double)dgvColumn.Width / TotalWidth * TotalWidth *
+                                ((double)e.MarginBounds.Width / TotalWidth));
 
                         // Overwritten for every column, so the last column's measured header
                         // height plus 11 units of padding is what all headers use.
@@ -157,9 +157,9 @@ namespace DradaTia.SelrorenCode
                         {
                             //doc title
                             using (Font titleFont = new Font(FontFamily.GenericSerif, 14, FontStyle.Bold, GraphicsUnit.Point))
-                                e.Graphics.DrawString("Truth Table", titleFont, Brushes.Black, (float)e.MarginBounds.Left,
-                                (float)(e.MarginBounds.Top - e.Graphics.MeasureString("Truth Table", titleFont, 
-                                e.MarginBounds.Width).Height - 13));
+                                e.Graphics.DrawString("Truth Table", titleFont, Brushes.Black, e.MarginBounds.Left,
+                                e.MarginBounds.Top - e.Graphics.MeasureString("Truth Table", titleFont, 
+                                e.MarginBounds.Width).Height - 13);
 
                             // Each new page restarts at the top margin and draws the shaded,
                             // bordered header before any rows.
@@ -192,9 +192,9 @@ namespace DradaTia.SelrorenCode
                         {
                             e.Graphics.DrawString(cell.Value.ToString(), cell.InheritedStyle.Font,
                                                        Brushes.Black, new RectangleF((int)ColumnLefts[j],
-                                                       (float)topMargin, (int)ColumnWidths[j], (float)CellHeight), stringFormat);
+                                                       topMargin, (int)ColumnWidths[j], CellHeight), stringFormat);
                             e.Graphics.DrawRectangle(Pens.Black, new Rectangle((int)ColumnLefts[j],
-                                                    topMargin, (int)ColumnWidths[j], (int)CellHeight));
+                                                    topMargin, (int)ColumnWidths[j], CellHeight));
                             j++;
 
                         }
@@ -302,9 +302,9 @@ namespace DradaTia.SelrorenCode
 
             //printing the page numbers and the app name below it
             e.Graphics.DrawString(pageNum, dataGridView.Font, Brushes.Black,
-                (float)e.MarginBounds.Right, (float)(e.MarginBounds.Top + e.MarginBounds.Height + 31));
+                e.MarginBounds.Right, e.MarginBounds.Top + e.MarginBounds.Height + 31);
             e.Graphics.DrawString("DradaTia", dataGridView.Font, Brushes.Black,
-                (float)e.MarginBounds.Left, (float)(e.MarginBounds.Top + e.MarginBounds.Height + 31));
+                e.MarginBounds.Left, e.MarginBounds.Top + e.MarginBounds.Height + 31);
         }
 
         #endregion
