@@ -410,8 +410,7 @@ namespace DradaTia.SelrorenCode
                         for (int k = 0; k < temp[i + 1].Count; k++)
                         {
 
-                            bool flag = GetCommon(temp[i][j].Value.ToCharArray(), temp[i + 1][k].Value.ToCharArray());
-                            if (flag)
+                            if (GetCommon(temp[i][j].Value.ToCharArray(), temp[i + 1][k].Value.ToCharArray()))
                             {
                                 BitToDash(temp, i, j, k);
                                 // chk collects the terms that combined at least once. Only the
@@ -459,7 +458,7 @@ namespace DradaTia.SelrorenCode
             }
             // True only when exactly one position differs. Dashes compare like other characters,
             // so "1-0" and "1-1" combine, but "1-0" and "-10" do not.
-            return a.Length - count == 1 ? true : false;
+            return a.Length - count == 1;
         }
         /// <summary>
         /// Replaces the bit in the two minterms by '-' and returns a new replaced list.
@@ -488,8 +487,7 @@ namespace DradaTia.SelrorenCode
             List<int> terms = new List<int>();
             terms.AddRange(temp[i][j].Terms);
             terms.AddRange(temp[i + 1][k].Terms);
-            TermsValue sv = new TermsValue(terms, finalString.ToString());
-            tempList.Add(sv);
+            tempList.Add(new TermsValue(terms, finalString.ToString()));
         }
         /// <summary>
         /// Checks if two lists have same content.
@@ -682,8 +680,7 @@ namespace DradaTia.SelrorenCode
             StringBuilder sb = new StringBuilder();
             foreach (string item in essentialImplicants)
             {
-                string item1 = item;
-                sb.Append("   " + item1);
+                sb.Append("   " + item);
                 sb.AppendLine();
             }
             if (SP && Settings.Default.ShowProcess)
@@ -696,10 +693,9 @@ namespace DradaTia.SelrorenCode
             // uncovered are left for SecondaryEssentialImplicants.
             foreach (var item in essentialImplicants)
             {
-                string eip = item;
                 for (j = 1; j < numOfRows; j++)
                 {
-                    if (table[j, 0].Equals(eip))
+                    if (table[j, 0].Equals(item))
                     {
                         for (int k = 1; k < numOfTerms; k++)
                         {
@@ -750,8 +746,7 @@ namespace DradaTia.SelrorenCode
                 for (int j = i + 1; j < orderedTempList.Count; j++)
                 {
                     TermsValue temp2 = orderedTempList[j];
-                    bool BHasA = AHasB(temp1.Terms, temp2.Terms);
-                    if (BHasA)
+                    if (AHasB(temp1.Terms, temp2.Terms))
                     {
                         // j steps back so that the row moving into slot j is checked too.
                         orderedTempList.Remove(temp2);
@@ -769,7 +764,7 @@ namespace DradaTia.SelrorenCode
             }
         }
         /// <summary>
-        /// Returns true if the class of B contains A
+        /// Returns true if the class of A contains B
         /// </summary>
         /// <param name="a">Class of A first</param>
         /// <param name="b">Class of B last</param>
