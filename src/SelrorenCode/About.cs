@@ -95,7 +95,7 @@ namespace DradaTia.SelrorenCode
             };
 
             // AddPolygon closes the figure, joining the last point back to the first.
-            gp.AddPolygon(pntsf); ;
+            gp.AddPolygon(pntsf);
             this.Region = new Region(gp);
             gp.Dispose();
             #endregion
